@@ -1,8 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Managed side of native iOS calls; every public wrapper has an empty body, so none of the
-/// imported functions is ever reached from here.
+/// Managed side of native iOS calls; each public wrapper calls its imported function.
 /// </summary>
 public class ShareBanding {
 
@@ -62,70 +61,86 @@ public class ShareBanding {
 
 
     /// <summary>
-    /// Empty, so sharing does nothing; callers get no result or error back.
+    /// Callers get no result or error back.
     /// </summary>
     public static void Share()
     {
+        _Share();
     }
 
     public static void BaiduShare()
     {
+        _BaiduShare();
     }
 
     public static void ShowFullscreenAd()
     {
+        _ShowFullscreenAd();
     }
 
     public static void ShowJianlv()
     {
+        _ShowJianlv();
     }
 
     public static void ShowJianlvHD()
     {
+        _ShowJianlvHD();
     }
 
     public static void ShowGouyu()
     {
+        _ShowGouyu();
     }
 
     public static void ShowGouyuHD()
     {
+        _ShowGouyuHD();
     }
 
     public static void ShowRate()
     {
+        _ShowRate();
     }
 
     public static void PlXiuLian()
     {
+        _PlXiuLian();
     }
 
     public static void PlWuQi()
     {
+        _PlWuQi();
     }
 
     public static void PlIAP()
     {
+        _PlIAP();
     }
 
     public static void PlOffer()
     {
+        _PlOffer();
     }
 
     public static void PlScore100()
     {
+        _PlScore100();
     }
 
     public static void ShowShopWarn()
     {
+        _ShowShopWarn();
     }
 
     public static void ShowVideoWarn()
     {
+        _ShowVideoWarn();
     }
 
     public static void ShowRestoreWarn()
     {
+        _ShowRestoreWarn();
     }
 
 }
