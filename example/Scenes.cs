@@ -65,20 +65,14 @@ public class RunScene {
 			countCurs[i].text="0";
 			countGous[i]=Scenes.Part<UISprite>("gou",countBodies[i]);
 			countGous[i].alpha=0;
-			ToyCount count=counts[i].AddComponent<ToyCount>();
-			Engine.Set(count,"body",countBodies[i]);
-			Engine.Set(count,"iconS",countIcons[i]);
-			Engine.Set(count,"totalL",countTotals[i]);
-			Engine.Set(count,"curL",countCurs[i]);
-			Engine.Set(count,"gouS",countGous[i]);
+			Engine.Set(counts[i].AddComponent<ToyCount>(),"body",countBodies[i],"iconS",countIcons[i],"totalL",countTotals[i],
+				"curL",countCurs[i],"gouS",countGous[i]);
 		}
 		Engine.Set(allen,"toyCounts",counts);
 		bad=Scenes.Obj("bad",panel);
 		badTotal=Scenes.Part<UILabel>("total",bad);
 		badCur=Scenes.Part<UILabel>("cur",bad);
-		BadCount badCount=bad.AddComponent<BadCount>();
-		Engine.Set(badCount,"totalL",badTotal);
-		Engine.Set(badCount,"curL",badCur);
+		Engine.Set(bad.AddComponent<BadCount>(),"totalL",badTotal,"curL",badCur);
 		target=Scenes.Obj("target",panel);
 		target.AddComponent<NcAttachSound>().enabled=false;
 		tarBody=Scenes.Obj("body",target,10000);
@@ -87,17 +81,11 @@ public class RunScene {
 		reL=Scenes.Part<UILabel>("re",tarBody);
 		tarGou=Scenes.Part<UISprite>("gou",tarBody);
 		tarGou.alpha=0;
-		TargetItem item=target.AddComponent<TargetItem>();
-		Engine.Set(item,"iconS",tarIcon);
-		Engine.Set(item,"tarL",tarL);
-		Engine.Set(item,"reL",reL);
-		Engine.Set(item,"body",tarBody);
-		Engine.Set(item,"gouS",tarGou);
+		Engine.Set(target.AddComponent<TargetItem>(),"iconS",tarIcon,"tarL",tarL,"reL",reL,"body",tarBody,"gouS",tarGou);
 		blood=Scenes.Obj("blood",panel);
 		bloodOn=Scenes.Obj("on",blood);
 		bloodOff=Scenes.Obj("off",blood);
-		Engine.Set(blood.AddComponent<Blood>(),"b_t",bloodOn);
-		Engine.Set(blood.GetComponent<Blood>(),"b_f",bloodOff);
+		Engine.Set(blood.AddComponent<Blood>(),"b_t",bloodOn,"b_f",bloodOff);
 		board=Scenes.Part<TweenPosition>("board",panel);
 		board.from=board.transform.localPosition=new Vector3(0,-300,0);
 		board.duration=0.5f;
@@ -143,15 +131,9 @@ public class ShopScene {
 				GameObject[] bs={Scenes.Obj("Buy",item.gameObject),Scenes.Obj("Price",item.gameObject),Scenes.Obj("Equip",item.gameObject),Scenes.Obj("UnEquip",item.gameObject)};
 				foreach(GameObject b in bs) b.SetActive(false);
 				buttons[item]=bs;
-				Engine.Set(item,"Kuang",frames[t]);
-				Engine.Set(item,"BuyB",bs[0]);
-				Engine.Set(item,"priceG",bs[1]);
-				Engine.Set(item,"priceL",Scenes.Part<UILabel>("label",bs[1]));
-				Engine.Set(item,"EquipB",bs[2]);
-				Engine.Set(item,"UnEquipB",bs[3]);
-				Engine.Set(item,"Info",Scenes.Obj("Info",item.gameObject));
-				Engine.Set(item,"LockG",Scenes.Obj("Lock",item.gameObject));
-				Engine.Set(item,"curTran",Scenes.Obj("slot",item.gameObject,1).transform);
+				Engine.Set(item,"Kuang",frames[t],"BuyB",bs[0],"priceG",bs[1],"priceL",Scenes.Part<UILabel>("label",bs[1]),
+					"EquipB",bs[2],"UnEquipB",bs[3],"Info",Scenes.Obj("Info",item.gameObject),
+					"LockG",Scenes.Obj("Lock",item.gameObject),"curTran",Scenes.Obj("slot",item.gameObject,1).transform);
 			}
 		}
 		GameObject shopCtrl=Scenes.Obj("shopCtrl",null);

@@ -195,8 +195,11 @@ namespace UnityEngine {
 			Time.realtimeSinceStartup=0;
 		}
 
-		public static void Set(Object target,string field,object value){
-			target.GetType().GetField(field,BindingFlags.Instance|BindingFlags.Public|BindingFlags.NonPublic).SetValue(target,value);
+		// Fields by name and value, as a scene file sets them.
+		public static void Set(Object target,params object[] fields){
+			for(int i=0;i<fields.Length;i+=2){
+				target.GetType().GetField((string)fields[i],BindingFlags.Instance|BindingFlags.Public|BindingFlags.NonPublic).SetValue(target,fields[i+1]);
+			}
 		}
 
 		// Awake of every new behaviour before any Start, Start before the first Update, then what
