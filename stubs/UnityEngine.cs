@@ -85,10 +85,6 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public Collider collider { get { return gameObject.collider; } }
-
-		public T GetComponent<T>() where T:Component{
-			return gameObject.GetComponent<T>();
-		}
 	}
 
 	public class Behaviour : Component {
