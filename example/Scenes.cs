@@ -102,7 +102,7 @@ public class RunScene {
 /// and "offers", where the offer wall reports its points.
 /// </summary>
 public class ShopScene {
-	public readonly GameObject zhujue,offers;
+	public readonly GameObject offers;
 	readonly List<GameObject> parts=new List<GameObject>();
 	public readonly GameObject[] rows=new GameObject[3],frames=new GameObject[3];
 	public readonly ShopItem[,] items=new ShopItem[3,2];
@@ -111,7 +111,7 @@ public class ShopScene {
 
 	public ShopScene(){
 		Engine.NewScene();
-		zhujue=Scenes.Obj("zhujue",null);
+		GameObject zhujue=Scenes.Obj("zhujue",null);
 		Zhujue z=zhujue.AddComponent<Zhujue>();
 		string[] kinds={"plane","hat","style"};
 		for(int t=0;t<3;t++){
