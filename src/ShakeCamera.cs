@@ -25,9 +25,9 @@ public static class ShakeCamera {
             sy *= -1.0f;
             sz *= -1.0f;
             // Each step shrinks the offset by a tenth of the start range, so after 10 steps it is
-            // zero and then grows with flipped sign.
-            range -= new Vector3(rx / 10.0f, ry / 10.0f, rz / 10.0f);
-            yield return new WaitForSeconds(0.02f);
+            // zero and stays there.
+            range = Vector3.MoveTowards(range, Vector3.zero, new Vector3(rx / 10.0f, ry / 10.0f, rz / 10.0f).magnitude);
+            yield return new WaitForSecondsRealtime(0.02f);
         }
 
 

@@ -129,6 +129,16 @@ namespace UnityEngine {
 		public static Vector3 operator+(Vector3 a,Vector3 b){ return new Vector3(a.x+b.x,a.y+b.y,a.z+b.z); }
 		public static Vector3 operator-(Vector3 a,Vector3 b){ return new Vector3(a.x-b.x,a.y-b.y,a.z-b.z); }
 		public static Vector3 operator*(Vector3 a,float d){ return new Vector3(a.x*d,a.y*d,a.z*d); }
+		public static Vector3 zero { get { return new Vector3(0,0,0); } }
+		public float magnitude { get { return MathF.Sqrt(x*x+y*y+z*z); } }
+
+		// Steps from current toward target by at most maxDistanceDelta, never past it.
+		public static Vector3 MoveTowards(Vector3 current,Vector3 target,float maxDistanceDelta){
+			Vector3 d=target-current;
+			return d.magnitude<=maxDistanceDelta?target:current+d*(maxDistanceDelta/d.magnitude);
+		}
+
+		public override string ToString(){ return "("+x+", "+y+", "+z+")"; }
 	}
 
 	public record struct Color(float r,float g,float b,float a);
@@ -139,6 +149,7 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float realtimeSinceStartup { get; internal set; }
+		public static float timeScale { get; set; }=1;
 	}
 
 	public class WaitForSeconds {
@@ -146,6 +157,14 @@ namespace UnityEngine {
 
 		public WaitForSeconds(float seconds){
 			this.seconds=seconds;
+		}
+	}
+
+	public class WaitForSecondsRealtime {
+		internal readonly float seconds;
+
+		public WaitForSecondsRealtime(float time){
+			seconds=time;
 		}
 	}
 
@@ -189,6 +208,7 @@ namespace UnityEngine {
 			doomed.Clear();
 			due.Clear();
 			Time.realtimeSinceStartup=0;
+			Time.timeScale=1;
 		}
 
 		// Fields by name and value, as a scene file sets them.
@@ -227,11 +247,13 @@ namespace UnityEngine {
 			due.Add((at,act));
 		}
 
-		// Runs a coroutine to its next yield: null waits a frame, WaitForSeconds its seconds.
+		// Runs a coroutine to its next yield: null waits a frame, WaitForSeconds its seconds of game
+		// time (never while the time scale is zero), WaitForSecondsRealtime its real seconds.
 		internal static void Resume(IEnumerator routine){
 			if(routine.MoveNext()){
 				WaitForSeconds w=routine.Current as WaitForSeconds;
-				At(Time.realtimeSinceStartup+(w==null?0:w.seconds),()=>Resume(routine));
+				WaitForSecondsRealtime r=routine.Current as WaitForSecondsRealtime;
+				At(Time.realtimeSinceStartup+(r!=null?r.seconds:w==null?0:w.seconds/Time.timeScale),()=>Resume(routine));
 			}
 		}
 

@@ -166,5 +166,9 @@ public class RunTests {
 		Assert.NotEqual(start,run.camera.transform.localPosition);
 		for(int i=0;i<5;i++) Engine.Frame(0.02f);
 		Assert.Equal(start,run.camera.transform.localPosition);
+		Time.timeScale=0;
+		run.main.GetComponent<Allen>().StartCoroutine(run.camera.ShakePo(new Vector3(1,1,0),0.1f));
+		for(int i=0;i<10;i++) Engine.Frame(0.02f);
+		Assert.Equal(start,run.camera.transform.localPosition);
 	}
 }
