@@ -95,7 +95,7 @@ namespace UnityEngine {
 		internal bool awoken,started;
 
 		public void Invoke(string methodName,float time){
-			Engine.At(Time.realtimeSinceStartup+time,()=>Engine.Call(this,methodName,null));
+			Engine.At(Time.realtimeSinceStartup+time/Time.timeScale,()=>Engine.Call(this,methodName,null));
 		}
 
 		public void StartCoroutine(IEnumerator routine){
