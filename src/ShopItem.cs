@@ -198,17 +198,14 @@ public class ShopItem : MonoBehaviour {
                 NGUITools.SetActive( UnEquipB, false );
                 NGUITools.SetActive( EquipB, true );
                 DataBinding.SetInt( "curHat", 0 );
-                // Passes an int local, matching the int rank the other SetHat calls send.
-                int a = 0;
-                Zhujiao.SendMessage( "SetHat", a );
+                Zhujiao.SendMessage( "SetHat", 0 );
                 break;
             case 3:
                 NGUITools.SetActive( Kuang, false );
                 NGUITools.SetActive( UnEquipB, false );
                 NGUITools.SetActive( EquipB, true );
                 DataBinding.SetInt( "curStyle", 0 );
-                int b = 0;
-                Zhujiao.SendMessage( "SetStyle", b );
+                Zhujiao.SendMessage( "SetStyle", 0 );
                 break;
         }
     }
