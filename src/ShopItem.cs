@@ -31,7 +31,7 @@ public class ShopItem : MonoBehaviour {
     public int itemRank = 1;
     public int price = 100;
 
-    bool isEuiped = false;
+    bool isEquipped = false;
 
     GameObject Zhujiao;
 
@@ -64,7 +64,7 @@ public class ShopItem : MonoBehaviour {
             case 1:
                 if ( DataBinding.GetInt( "curPlane" ) == itemRank ) {
                     Kuang.transform.position = curTran.position;
-                    isEuiped = true;
+                    isEquipped = true;
                 }
                 else if ( DataBinding.GetInt( "plane" + itemRank ) == 1 ) {
                     NGUITools.SetActive( EquipB, true );
@@ -79,7 +79,7 @@ public class ShopItem : MonoBehaviour {
                     NGUITools.SetActive( Kuang, true );
                     Kuang.transform.position = curTran.position;
                     NGUITools.SetActive( UnEquipB, true );
-                    isEuiped = true;
+                    isEquipped = true;
                 }
                 else if ( DataBinding.GetInt( "hat" + itemRank ) == 1 ) {
                     NGUITools.SetActive( EquipB, true );
@@ -94,7 +94,7 @@ public class ShopItem : MonoBehaviour {
                     NGUITools.SetActive( Kuang, true );
                     Kuang.transform.position = curTran.position;
                     NGUITools.SetActive( UnEquipB, true );
-                    isEuiped = true;
+                    isEquipped = true;
                 }
                 else if ( DataBinding.GetInt( "style" + itemRank ) == 1 ) {
                     NGUITools.SetActive( EquipB, true );
@@ -184,14 +184,14 @@ public class ShopItem : MonoBehaviour {
     }
 
     void SetEp() {
-        isEuiped = true;
+        isEquipped = true;
     }
 
     /// <summary>
     /// Planes have no case here, so UnEquip on a plane only clears the flag.
     /// </summary>
     void UnEquip() {
-        isEuiped = false;
+        isEquipped = false;
         switch ( itemTyp ) {
             case 2:
                 NGUITools.SetActive( Kuang, false );
@@ -214,8 +214,8 @@ public class ShopItem : MonoBehaviour {
     /// The previously equipped item swaps back to Equip after 0.5 s, as the frame tween finishes.
     /// </summary>
     void ShowEB() {
-        if ( isEuiped ) {
-            isEuiped = false;
+        if ( isEquipped ) {
+            isEquipped = false;
             this.Invoke( "ShowEB2", 0.5f );
         }
     }
