@@ -26,7 +26,7 @@ public class TargetItem : MonoBehaviour {
 		}
 		
 		void SetActive(){
-			body.transform.localPosition=new Vector3(0,0,0);
+			body.transform.localPosition=Vector3.zero;
 			gameObject.GetComponent<NcAttachSound>().enabled=true;
 			
 		}

@@ -31,7 +31,7 @@ public class ToyCount : MonoBehaviour {
 	}
 	
 	void SetActive(){
-		body.transform.localPosition=new Vector3(0,0,0);
+		body.transform.localPosition=Vector3.zero;
 		gameObject.collider.enabled=true;
 		gouS.alpha=0;
 	}
@@ -39,8 +39,8 @@ public class ToyCount : MonoBehaviour {
 	void Deactive(){
 		curCount=0;
 		curL.text="0";
-		totalL.color=new Color(1,1,1,1);
-		curL.color=new Color(1,1,1,1);
+		totalL.color=Color.white;
+		curL.color=Color.white;
 		// Hidden by moving far along z rather than deactivating, so messages still reach it.
 		body.transform.localPosition=new Vector3(0,0,10000);
 		gameObject.collider.enabled=false;

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class UILabel : MonoBehaviour {
 	public string text;
-	public Color color=new Color(1,1,1,1);
+	public Color color=Color.white;
 }
 
 public class UISprite : MonoBehaviour {

@@ -141,7 +141,9 @@ namespace UnityEngine {
 		public override string ToString(){ return "("+x+", "+y+", "+z+")"; }
 	}
 
-	public record struct Color(float r,float g,float b,float a);
+	public record struct Color(float r,float g,float b,float a){
+		public static Color white { get { return new Color(1,1,1,1); } }
+	}
 
 	public struct Quaternion {
 		public static Quaternion identity;

@@ -51,7 +51,7 @@ public class RunTests {
 		run.counts[0].SendMessage("SetIcon",7);
 		Assert.Equal("wanju_07",run.countIcons[0].spriteName);
 		Assert.Equal("/2",run.countTotals[0].text);
-		Assert.Equal(new Vector3(0,0,0),run.countBodies[0].transform.localPosition);
+		Assert.Equal(Vector3.zero,run.countBodies[0].transform.localPosition);
 		run.counts[0].SendMessage("AddCount");
 		Assert.Equal(0,run.countGous[0].alpha);
 		Assert.Null(GameObject.Find("shouji(Clone)"));
@@ -71,7 +71,7 @@ public class RunTests {
 		Finish();
 		run.counts[0].SendMessage("Deactive");
 		Assert.Equal("0",run.countCurs[0].text);
-		Assert.Equal(new Color(1,1,1,1),run.countCurs[0].color);
+		Assert.Equal(Color.white,run.countCurs[0].color);
 		Assert.Equal(0,run.countGous[0].alpha);
 		Assert.Equal(10000,run.countBodies[0].transform.localPosition.z);
 		Assert.False(run.counts[0].collider.enabled);
@@ -116,7 +116,7 @@ public class RunTests {
 		Engine.Frame(0.25f);
 		Assert.InRange(run.board.transform.localPosition.y,-200,-100);
 		Engine.Frame(0.5f);
-		Assert.Equal(new Vector3(0,0,0),run.board.transform.localPosition);
+		Assert.Equal(Vector3.zero,run.board.transform.localPosition);
 	}
 
 	[Fact]
@@ -126,7 +126,7 @@ public class RunTests {
 		run.bad.SendMessage("AddCount");
 		run.bad.SendMessage("AddCount");
 		Assert.Equal("2",run.badCur.text);
-		Assert.Equal(new Color(1,1,1,1),run.badCur.color);
+		Assert.Equal(Color.white,run.badCur.color);
 		run.bad.SendMessage("AddCount");
 		Assert.Equal(new Color(1.0f,0.09765625f,0.09765625f,1.0f),run.badCur.color);
 	}
@@ -146,7 +146,7 @@ public class RunTests {
 		run.target.SendMessage("SetCount",2);
 		run.target.SendMessage("SetActive");
 		Assert.Equal("wanju_07",run.tarIcon.spriteName);
-		Assert.Equal(new Vector3(0,0,0),run.tarBody.transform.localPosition);
+		Assert.Equal(Vector3.zero,run.tarBody.transform.localPosition);
 		Assert.True(run.target.GetComponent<NcAttachSound>().enabled);
 		run.target.SendMessage("SetRe",1);
 		Assert.Equal("1/",run.reL.text);
